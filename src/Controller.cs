@@ -46,6 +46,7 @@ namespace FormAutomater {
             ssid = mainForm.tbSsid.Text,
             DHCP = mainForm.checkBox_DHCP.Checked,
             key = mainForm.tbKey.Text,
+            wepKey = mainForm.tbKey.Text,
             authenticationType = (Authentication)Enum.Parse(typeof(Authentication), (string)mainForm.cbAuthenticationType.SelectedItem),
             encryptionType = (EncryptionType)Enum.Parse(typeof(EncryptionType), (string)mainForm.cbEncryptionType.SelectedItem),
             wepLength = (WepLength)Enum.Parse(typeof(WepLength), (string)mainForm.cbWepLength.SelectedItem),
