@@ -7,7 +7,7 @@ self-signed certificate made with openssl at start), prints one line for every G
 Only goform/webLogin (accepted when Passwd equals --hash, else sent back to login.asp) and
 webNonce (a fresh random nonce) answer otherwise. Needs root for the two ports.
 """
-import argparse, os, secrets, ssl, subprocess, tempfile, threading
+import argparse, os, secrets, shutil, ssl, subprocess, tempfile, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs
 
@@ -47,6 +47,7 @@ subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-da
                 "-keyout", key, "-out", cert], check=True, capture_output=True)
 context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
 context.load_cert_chain(cert, key)
+shutil.rmtree(folder)
 
 http = ThreadingHTTPServer(("127.0.0.1", 80), Unit)
 https = ThreadingHTTPServer(("127.0.0.1", 443), Unit)
