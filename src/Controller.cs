@@ -13,8 +13,7 @@ namespace FormAutomater {
 
       public Controller(Form1 mainForm) {
          this.mainForm = mainForm;
-         // Allow self-signed certificates.
-         ServicePointManager.ServerCertificateValidationCallback = (_, __, ___, ____) => true;
+         // The unit's self-signed certificate is allowed on its own session's requests (WebSessionSimulator) only.
       }
 
       public void sendGetSeries(String uriPrefix, IEnumerable<String> uriSuffixes) {

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using Xunit;
 
 namespace FormAutomater {
@@ -21,8 +22,8 @@ namespace FormAutomater {
          return form;
       }
 
-      // Starts stubs/unit.py, presses Program Unit, and returns the lines the stand-in printed.
-      private static String[] program(Form1 form, String hash = blankHash) {
+      // Starts stubs/unit.py, presses Program Unit, runs whileUnitRuns, and returns the lines the stand-in printed.
+      private static String[] program(Form1 form, String hash = blankHash, Action whileUnitRuns = null) {
          String folder = AppDomain.CurrentDomain.BaseDirectory;
          while (!File.Exists(Path.Combine(folder, "stubs", "unit.py"))) {
             folder = Path.GetDirectoryName(folder);
@@ -35,7 +36,11 @@ namespace FormAutomater {
          using (Process unit = Process.Start(start)) {
             Assert.StartsWith("listening", unit.StandardOutput.ReadLine());
             form.btnProgramUnit.PerformClick();
-            unit.Kill();
+            try {
+               whileUnitRuns?.Invoke();
+            } finally {
+               unit.Kill();
+            }
             return unit.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
          }
       }
@@ -76,7 +81,9 @@ namespace FormAutomater {
       [Fact]
       public void programsAnNW2150AOverHttps() {
          using (Form1 form = newForm(UnitTypes.NW2150A)) {
-            assertSent(program(form),
+            // Only the unit's own session takes its self-signed certificate; other requests still check it.
+            Action otherRequestIsRefused = () => Assert.Throws<WebException>(() => WebRequest.Create("https://127.0.0.1/").GetResponse());
+            assertSent(program(form, whileUnitRuns: otherRequestIsRefused),
                @"^GET / ",
                @"^POST /goform/webLogin body=UserName_sel=0&Passwd=" + blankHash + "&.* cookie=AccountName508=admin; Password508=" + blankHash,
                @"^POST /goform/webSetSerialParm body=alias1=&baud1=16&",
