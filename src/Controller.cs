@@ -314,7 +314,7 @@ namespace FormAutomater {
              "iw_wlanVap1_wepKey4", "",
              "iw_wlanVap1_psk", settings.authenticationType == Authentication.WPAPSK || settings.authenticationType == Authentication.WPA2PSK ? settings.key : ""
          );
-         Boolean changePassword = true;
+         Boolean allowRedirect = true;
 
          WebSessionSimulator session = new WebSessionSimulator(log);
 
@@ -328,22 +328,22 @@ namespace FormAutomater {
          session.SessionCookies.Add(cookie);
 
          log("Attempting Login ^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
-         session.post(prefix + loginString, loginPairs, changePassword);
+         session.post(prefix + loginString, loginPairs, allowRedirect);
          log(Enum.GetName(typeof(HttpStatusCode), session.LastResponse.StatusCode) + " || " + session.LastResponse.StatusDescription);
          foreach (System.Net.Cookie c in session.LastResponse.Cookies) {
             log(c.ToString());
          }
 
          log("Changing Profile Parameters ^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
-         session.post(prefix + profileString, changeProfileParams, changePassword);
+         session.post(prefix + profileString, changeProfileParams, allowRedirect);
 
          log("Changing Security Parameters ^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
-         session.post(prefix + securityString, changeProfileSecurityParams, changePassword);
+         session.post(prefix + securityString, changeProfileSecurityParams, allowRedirect);
 
          log("Changing IP Parameters ^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
-         session.post(prefix + ipParamsString, changeNetworkSettingsPairs, changePassword);
+         session.post(prefix + ipParamsString, changeNetworkSettingsPairs, allowRedirect);
          
-         session.get(prefix + "forms/webSetMainRestart?SaveValue=1", changePassword);
+         session.get(prefix + "forms/webSetMainRestart?SaveValue=1", allowRedirect);
       }
 
       public void tryTo(String actionName, Action a) {
