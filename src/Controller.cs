@@ -225,7 +225,7 @@ namespace FormAutomater {
             }
             changePassword = true;
          }
-         foreach (System.Net.Cookie c in session.LastResponse.Cookies) {
+         foreach (Cookie c in session.LastResponse.Cookies) {
             log(c.ToString());
          }
 
@@ -330,7 +330,7 @@ namespace FormAutomater {
          log("Attempting Login ^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
          session.post(prefix + loginString, loginPairs, allowRedirect);
          log(Enum.GetName(typeof(HttpStatusCode), session.LastResponse.StatusCode) + " || " + session.LastResponse.StatusDescription);
-         foreach (System.Net.Cookie c in session.LastResponse.Cookies) {
+         foreach (Cookie c in session.LastResponse.Cookies) {
             log(c.ToString());
          }
 
